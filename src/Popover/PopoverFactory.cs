@@ -21,9 +21,7 @@ namespace PopoverControl
 			if (popover == null)
 				throw new ArgumentNullException("popover");
 
-			var popoverControl = popover.AddComponentAndInitialize<PopoverControl>();
-
-			return popoverControl;
+			return popover.AddComponentAndInitialize<PopoverControl>();
 		}
 	}
 
